@@ -139,6 +139,7 @@ public class MapManagerR
 	
 	public void CreateMap()
 	{
+		UnityEngine.Object.Instantiate(GetCurMap().pref);
 	}
 	
 	public void ClearAllMaps()
