@@ -34,11 +34,10 @@ namespace UnityEngine
 		public GameObject(string name)
 		{
 			this.name = name;
-			activeSelf = true;
 			scene.Add(this);
 		}
 
-		public bool activeSelf { get; private set; }
+		public bool activeSelf { get; private set; } = true;
 
 		public GameObject gameObject
 		{
