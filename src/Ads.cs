@@ -72,6 +72,8 @@ public class Ads : MonoBehaviour
 
     public void loadAdMobInterstitial()
     {
+        if (interstitial != null)
+            interstitial.Destroy();
         interstitial = new InterstitialAd(Ads.INTERSID);
         AdRequest request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);
@@ -82,6 +84,8 @@ public class Ads : MonoBehaviour
 
     public void loadAdMobInterstitial2()
     {
+        if (interstitial2 != null)
+            interstitial2.Destroy();
         interstitial2 = new InterstitialAd(Ads.INTERSID);
         AdRequest request = new AdRequest.Builder().Build();
         interstitial2.LoadAd(request);
@@ -138,6 +142,8 @@ public class Ads : MonoBehaviour
 
             Chartboost.cacheInterstitial(CBLocation.Default);
 
+            if (interstitial0 != null)
+                interstitial0.Destroy();
             interstitial0 = new InterstitialAd(Ads.INTERSID);
             AdRequest request = new AdRequest.Builder().Build();
             interstitial0.LoadAd(request);
@@ -286,6 +292,8 @@ public class Ads : MonoBehaviour
 
         else
         {
+            if (interstitial0 != null)
+                interstitial0.Destroy();
             interstitial0 = new InterstitialAd(Ads.INTERSID);
             AdRequest request = new AdRequest.Builder().Build();
             interstitial0.LoadAd(request);

@@ -81,6 +81,13 @@ namespace GoogleMobileAds.Api
 			Console.WriteLine("AdMob interstitial shown: " + adUnitId);
 		}
 
+		// A destroyed ad's load never finishes.
+		public void Destroy()
+		{
+			loading.Remove(this);
+			loaded = false;
+		}
+
 		// The host calls this once for each frame that passes.
 		public static void FinishLoads()
 		{
