@@ -65,10 +65,10 @@ public class Exit : MonoBehaviour
 			Application.Quit();
 			break;
 		case "Game1":
-			U3dCallAndroid.OpenDownload("com.racing.in.traffic.fe");
+			U3dCallAndroid.OpenDownload(AdsIds.game1);
 			break;
 		case "Game2":
-			U3dCallAndroid.OpenDownload("com.gunner.fps.shooter.id");
+			U3dCallAndroid.OpenDownload(AdsIds.game2);
 			break;
 		}
 	}
